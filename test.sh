@@ -1,0 +1,18 @@
+#!/bin/bash
+cd "$(dirname "$0")"
+export PORT=8081
+rm -f src/App_Data/Database1.sqlite
+log=$(mktemp) jar=$(mktemp)
+./start.sh > $log 2>&1 & server=$!
+trap 'kill $server; wait; rm $log $jar' EXIT
+u=http://127.0.0.1:$PORT
+for i in $(seq 300); do curl -sf $u/ > /dev/null && break; sleep 1; done
+p=0 f=0 s=0
+get() { curl -sL -m 60 -b $jar -c $jar "$u$@"; }
+check() { if [[ "$3" == *"$2"* ]]; then p=$((p + 1)); else f=$((f + 1)); echo "FAIL $1"; fi; }
+check home "Sign up" "$(get /)"
+check faq FAQ "$(get /Home/faq)"
+check contact "Contact us" "$(get /Home/contact_us)"
+check "Web API" "No HTTP resource was found" "$(get /api/values)"
+echo "$p passed, $f failed, $s skipped"
+[ $f = 0 ]
