@@ -9,10 +9,17 @@ u=http://127.0.0.1:$PORT
 for i in $(seq 300); do curl -sf $u/ > /dev/null && break; sleep 1; done
 p=0 f=0 s=0
 get() { curl -sL -m 60 -b $jar -c $jar "$u$@"; }
+token() { get $1 | sed -n 's/.*RequestVerificationToken" type="hidden" value="\([^"]*\)".*/-d __RequestVerificationToken=\1/p'; }
 check() { if [[ "$3" == *"$2"* ]]; then p=$((p + 1)); else f=$((f + 1)); echo "FAIL $1"; fi; }
 check home "Sign up" "$(get /)"
 check faq FAQ "$(get /Home/faq)"
 check contact "Contact us" "$(get /Home/contact_us)"
 check "Web API" "No HTTP resource was found" "$(get /api/values)"
+if [ $(uname -m) = x86_64 ]; then
+  check "sign up, empty email" "Please Enter valid Email" "$(get /Home/signup $(token /Home/signup) -d email= -d password=secret1 -d confirm_password=secret1)"
+  check "sign up" "make CV" "$(get /Home/signup $(token /Home/signup) -d email=ali@example.com -d password=secret1 -d confirm_password=secret1)"
+  check "sign in, wrong password" 'name="Password"' "$(get /Home/signin -d Email=ali@example.com -d Password=wrong12)"
+  check "sign in" "make CV" "$(get /Home/signin -d Email=ali@example.com -d Password=secret1)"
+else s=4; fi
 echo "$p passed, $f failed, $s skipped"
 [ $f = 0 ]

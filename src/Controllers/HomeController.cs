@@ -69,7 +69,7 @@ namespace MvcApplication6.Controllers
                     ts.Id = 1;
                     ts.Email = Request["email"];
                     ts.Password = Request["password"];
-                    ts.Confirm_Password = Request["password_confirmation"];
+                    ts.Confirm_Password = Request["confirm_password"];
 
                   
                     dc.Users.Add(ts);

@@ -1,0 +1,1 @@
+CREATE TABLE Users (Id integer PRIMARY KEY, Email, Password, Confirm_Password);
