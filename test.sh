@@ -20,6 +20,8 @@ if [ $(uname -m) = x86_64 ]; then
   check "sign up" "make CV" "$(get /Home/signup $(token /Home/signup) -d email=ali@example.com -d password=secret1 -d confirm_password=secret1)"
   check "sign in, wrong password" 'name="Password"' "$(get /Home/signin -d Email=ali@example.com -d Password=wrong12)"
   check "sign in" "make CV" "$(get /Home/signin -d Email=ali@example.com -d Password=secret1)"
-else s=4; fi
+  check "make CV" "Degree 2: MSc" "$(get /Home/personal_info $(token /Home/personal_info) -d fname=Ahmed -d name=Ali -d address=Main+Street -d degree_1=BSc -d degree_2=MSc -d skill_1=C%23 -d skill_2=SQL)"
+  check "view CV" $'here is Main Street<h1>My CV</h1>\n<p>Father name: Ahmed</p>' "$(get /Home/acedemic_qualification)"
+else s=6; fi
 echo "$p passed, $f failed, $s skipped"
 [ $f = 0 ]

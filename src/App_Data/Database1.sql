@@ -1,1 +1,2 @@
 CREATE TABLE Users (Id integer PRIMARY KEY, Email, Password, Confirm_Password);
+CREATE TABLE CVs (Id integer PRIMARY KEY, UID int NOT NULL, Fname, Name, Cell_No, Country, Province, Address, City, Email, Degree_1, Board_or_University_1, Division_or_CGPA_1, Passing_year_1, Degree_2, Board_or_University_2, Division_or_CGPA_2, Passing_year_2, Degree_3, Board_or_University_3, Division_or_CGPA_3, Passing_year_3, Skill_1, Skill_2, Skill_3, Skill_4);

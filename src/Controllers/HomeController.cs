@@ -160,7 +160,7 @@ namespace MvcApplication6.Controllers
                     dc.CVs.Add(p);
                     dc.SaveChanges();
 
-                    return View("acedemic_qualification");
+                    return View("acedemic_qualification", p);
                 }
                 
 
