@@ -14,6 +14,7 @@ http {
   server {
     listen 127.0.0.1:$PORT;
     root $PWD;
+    location ~ ^/(bin|App_Data)/ { return 404; }
     location / {
       include /etc/nginx/fastcgi.conf;
       fastcgi_param PATH_INFO "";
