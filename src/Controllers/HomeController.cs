@@ -2,6 +2,7 @@ using MvcApplication6.Models;
 using System;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 
 
@@ -30,7 +31,7 @@ namespace MvcApplication6.Controllers
         {
           using(Database1Entities16 db = new Database1Entities16())
             {
-                var User = db.Users.Where(a=> a.Email.Equals(u.Email) && a.Password.Equals(u.Password)).FirstOrDefault();
+                var User = db.Users.Where(a=> a.Email.Equals(u.Email)).ToList().Where(a => Crypto.VerifyHashedPassword(a.Password, u.Password ?? "")).FirstOrDefault();
                if( User != null)
                 {
                     if(User.Email != null  && User.Id != 0)
@@ -68,8 +69,8 @@ namespace MvcApplication6.Controllers
                 {
                     ts.Id = 1;
                     ts.Email = Request["email"];
-                    ts.Password = Request["password"];
-                    ts.Confirm_Password = Request["confirm_password"];
+                    ts.Password = Crypto.HashPassword(Request["password"]);
+                    ts.Confirm_Password = ts.Password;
 
                   
                     dc.Users.Add(ts);
@@ -154,6 +155,7 @@ namespace MvcApplication6.Controllers
                     p.Skill_2 = Request["skill_2"];
                     p.Skill_3 = Request["skill_3"];
                     p.Skill_4 = Request["skill_4"];                    
+                    if (Session["id"] == null) return RedirectToAction("signin");
                     var fid = int.Parse(Session["id"].ToString());
                     p.UID = fid;
                  
@@ -180,16 +182,20 @@ namespace MvcApplication6.Controllers
 
         public ActionResult acedemic_qualification()
         {
-            Database1Entities16 dc = new Database1Entities16();
+            using (Database1Entities16 dc = new Database1Entities16())
+            {
 
-            int FID = int.Parse(Session["id"].ToString());
+                if (Session["id"] == null) return RedirectToAction("signin");
+                int FID = int.Parse(Session["id"].ToString());
 
 
-            var peron_id = dc.CVs.Where(model => model.UID == FID).SingleOrDefault();
+                var peron_id = dc.CVs.Where(model => model.UID == FID).OrderByDescending(model => model.Id).FirstOrDefault();
+                if (peron_id == null) return RedirectToAction("personal_info");
             
-            Response.Write("here is " + HttpUtility.HtmlEncode(peron_id.Address));
+                Response.Write("here is " + HttpUtility.HtmlEncode(peron_id.Address));
 
-            return View(peron_id);
+                return View(peron_id);
+            }
 
         }
 

@@ -20,6 +20,7 @@ namespace MvcApplication6.Models
     [Required(ErrorMessage = "Password is required", AllowEmptyStrings = false)]
     public string Password { get; set; }
 
+    [Compare("Password")]
     [Required(ErrorMessage = "Confirm Password is required", AllowEmptyStrings = false)]
     [StringLength(255, ErrorMessage = "Must be between 5 and 255 characters", MinimumLength = 5)]
     [DataTypeAttribute(DataType.Password)]
