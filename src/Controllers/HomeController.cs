@@ -36,7 +36,7 @@ namespace MvcApplication6.Controllers
                 {
                     if(User.Email != null  && User.Id != 0)
                     {
-                        Session["email"] = User.Email.ToString();
+                        Session["email"] = User.Email;
                         Session["id"] = User.Id.ToString();
                         
                     }
@@ -156,8 +156,7 @@ namespace MvcApplication6.Controllers
                     p.Skill_3 = Request["skill_3"];
                     p.Skill_4 = Request["skill_4"];                    
                     if (Session["id"] == null) return RedirectToAction("signin");
-                    var fid = int.Parse(Session["id"].ToString());
-                    p.UID = fid;
+                    p.UID = int.Parse(Session["id"].ToString());
                  
                     dc.CVs.Add(p);
                     dc.SaveChanges();
