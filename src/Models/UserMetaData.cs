@@ -8,7 +8,7 @@ namespace MvcApplication6.Models
     {
     public int Id { get; set; }
 
-    [DataTypeAttribute(DataType.EmailAddress)]
+    [DataType(DataType.EmailAddress)]
     [EmailAddress]
     [Required(ErrorMessage = "Please Enter valid Email", AllowEmptyStrings = false)]
   
@@ -16,14 +16,14 @@ namespace MvcApplication6.Models
 
 
     [StringLength(255, ErrorMessage = "Must be between 5 and 255 characters", MinimumLength = 5)]
-    [DataTypeAttribute(DataType.Password)]
+    [DataType(DataType.Password)]
     [Required(ErrorMessage = "Password is required", AllowEmptyStrings = false)]
     public string Password { get; set; }
 
     [Compare("Password")]
     [Required(ErrorMessage = "Confirm Password is required", AllowEmptyStrings = false)]
     [StringLength(255, ErrorMessage = "Must be between 5 and 255 characters", MinimumLength = 5)]
-    [DataTypeAttribute(DataType.Password)]
+    [DataType(DataType.Password)]
     public string Confirm_Password { get; set; }
 
 }

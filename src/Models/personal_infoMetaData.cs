@@ -32,7 +32,7 @@ namespace MvcApplication6.Models
 		[Required(ErrorMessage = "Enter Province")]
 		public string Province { get; set; }
 
-		[DataTypeAttribute(DataType.EmailAddress)]
+		[DataType(DataType.EmailAddress)]
 		[EmailAddress]
 		[Required(ErrorMessage = " Enter valid Email", AllowEmptyStrings = false)]
 		public string Email { get; set; }
